@@ -232,8 +232,7 @@ public class Ball : MonoBehaviour
             if (Vector2.Distance(transform.position, FindObjectOfType<Player_R>().transform.position) < 2.5f)
             {
                 rb.velocity += new Vector2(FindObjectOfType<Player_R>().transform.position.x - transform.position.x, FindObjectOfType<Player_R>().transform.position.y - transform.position.y) / 50f * FindObjectOfType<Player_R>().P_BallControl;
-                // The dribble check reads Player_L's PlayStyle, not Player_R's.
-                if (FindObjectOfType<Player_L>().PlayStyle is "Super Dribble" && Vector2.Distance(transform.position, FindObjectOfType<Player_R>().transform.position) < 2f)
+                if (FindObjectOfType<Player_R>().PlayStyle is "Super Dribble" && Vector2.Distance(transform.position, FindObjectOfType<Player_R>().transform.position) < 2f)
                 {
                     if (Mathf.Abs(FindObjectOfType<Player_R>().rb.velocity.x) > 0.5f)
                     {
@@ -245,7 +244,7 @@ public class Ball : MonoBehaviour
             if (Vector2.Distance(transform.position, FindObjectOfType<Player_R2>().transform.position) < 2.5f)
             {
                 rb.velocity += new Vector2(FindObjectOfType<Player_R2>().transform.position.x - transform.position.x, FindObjectOfType<Player_R2>().transform.position.y - transform.position.y) / 50f * FindObjectOfType<Player_R2>().P_BallControl;
-                if (FindObjectOfType<Player_L>().PlayStyle is "Super Dribble" && Vector2.Distance(transform.position, FindObjectOfType<Player_R2>().transform.position) < 2f)
+                if (FindObjectOfType<Player_R2>().PlayStyle is "Super Dribble" && Vector2.Distance(transform.position, FindObjectOfType<Player_R2>().transform.position) < 2f)
                 {
                     if (Mathf.Abs(FindObjectOfType<Player_R2>().rb.velocity.x) > 0.5f)
                     {
