@@ -80,11 +80,10 @@ public static class SceneBuilder
         Add<GoogleMobileAdsDemoScript>("GoogleMobileAdsDemoScript");
 
         FillPlaceholders();
-        // The touch buttons are hidden until PlatformManager shows them on a phone.
+        // The touch panels as PlatformManager finds them: LR and L hidden, R shown.
         PlatformManager platform = Object.FindObjectOfType<PlatformManager>();
         platform.LR.active = false;
         platform.L.active = false;
-        platform.R.active = false;
     }
 
     static T Add<T>(string name) where T : MonoBehaviour, new()
