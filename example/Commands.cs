@@ -54,7 +54,7 @@ public static class Commands
                     AppStateEventNotifier.Notify(rest == "foreground" ? AppState.Foreground : AppState.Background);
                     break;
                 case "show":
-                    Screen();
+                    PrintScreen();
                     break;
                 default:
                     Console.WriteLine("error: unknown command " + words[0]);
@@ -104,7 +104,7 @@ public static class Commands
         return Convert.ToString(value, CultureInfo.InvariantCulture);
     }
 
-    static void Screen()
+    static void PrintScreen()
     {
         foreach (TextMeshPro label in Frame.Objects.Where(o => o.active).SelectMany(o => o.GetComponents()).OfType<TextMeshPro>())
         {
