@@ -2,7 +2,7 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 
 /// <summary>
-/// Keeps one app-open ad for the whole app: LoadAd asks for it and ShowAdIfAvailable shows it once.
+/// Keeps one app-open ad for the whole app: LoadAd asks for it and ShowAdIfAvailable shows it, then asks for the next.
 /// </summary>
 public class AppOpenAdManager
 {
@@ -46,7 +46,7 @@ public class AppOpenAdManager
     }
 
     /// <summary>
-    /// Shows the kept ad once and forgets it; does nothing when none is kept.
+    /// Shows the kept ad once and loads the next; does nothing when none is kept.
     /// </summary>
     public void ShowAdIfAvailable()
     {
@@ -56,5 +56,6 @@ public class AppOpenAdManager
         }
         ad.Show();
         ad = null;
+        LoadAd();
     }
 }

@@ -349,7 +349,7 @@ public class JobTests : Game
         Run("app foreground");
         Assert.Contains("App open ad shown", Printed());
         Run("app foreground");
-        Assert.DoesNotContain("App open ad shown", Printed());
+        Assert.Contains("App open ad shown", Printed());
     }
 
     [Fact]
