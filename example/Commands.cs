@@ -35,8 +35,10 @@ public static class Commands
                     field.SetValue(owner, Convert.ChangeType(args[1], field.FieldType, CultureInfo.InvariantCulture));
                     break;
                 case "get":
-                    (Component from, string fieldName) = Member(args[0]);
-                    Console.WriteLine(args[0] + " = " + Show(from.GetType().GetField(fieldName).GetValue(from)));
+                    (Component from, string names) = Member(args[0]);
+                    object value = from;
+                    foreach (string member in names.Split('.')) value = Read(value, member);
+                    Console.WriteLine(args[0] + " = " + Show(value));
                     break;
                 case "hold":
                     Input.Hold(args[0], int.Parse(args[1]));
@@ -51,7 +53,12 @@ public static class Commands
                     GUIUtility.systemCopyBuffer = rest;
                     break;
                 case "app":
-                    AppStateEventNotifier.Notify(rest == "foreground" ? AppState.Foreground : AppState.Background);
+                    AppStateEventNotifier.Notify(rest switch
+                    {
+                        "foreground" => AppState.Foreground,
+                        "background" => AppState.Background,
+                        _ => throw new ArgumentException("app takes background or foreground"),
+                    });
                     break;
                 case "show":
                     PrintScreen();
@@ -85,9 +92,22 @@ public static class Commands
         int dot = path.IndexOf('.');
         string objectName = path.Substring(0, dot);
         string name = path.Substring(dot + 1);
+        string first = name.Split('.')[0];
         GameObject gameObject = GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
-        Component owner = gameObject.GetComponents().FirstOrDefault(c => c.GetType().GetMethod(name) != null || c.GetType().GetField(name) != null);
-        return (owner ?? throw new ArgumentException(objectName + " has no " + name), name);
+        Component owner = gameObject.GetComponents().FirstOrDefault(c => c.GetType().GetMethod(first) != null || c.GetType().GetField(first) != null || c.GetType().GetProperty(first) != null);
+        return (owner ?? throw new ArgumentException(objectName + " has no " + first), name);
+    }
+
+    /// <summary>
+    /// A field or property of the value, as the screen would show it.
+    /// </summary>
+    static object Read(object value, string name)
+    {
+        Type type = value?.GetType() ?? throw new ArgumentException("no value has " + name);
+        FieldInfo field = type.GetField(name);
+        if (field != null) return field.GetValue(value);
+        PropertyInfo property = type.GetProperty(name) ?? throw new ArgumentException(type.Name + " has no " + name);
+        return property.GetValue(value);
     }
 
     static ClickMe Button(string x)
