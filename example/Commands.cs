@@ -99,7 +99,7 @@ public static class Commands
     }
 
     /// <summary>
-    /// A field or property of the value, as the screen would show it.
+    /// A field or property of the value; Show prints it.
     /// </summary>
     static object Read(object value, string name)
     {
