@@ -51,6 +51,7 @@ public class Player_L : MonoBehaviour
     void Start()
     {
         All_Player.enabled = true;
+        if (anim == null) { anim = anim2; }
         anim.enabled = true;
         anim2.enabled = true;
     }

@@ -58,6 +58,10 @@ public class Player_L2 : MonoBehaviour
     void Start()
     {
         All_Player.enabled = true;
+        if (anim == null)
+        {
+            anim = anim2;
+        }
         anim.enabled = true;
         anim2.enabled = true;
     }

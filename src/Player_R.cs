@@ -52,6 +52,10 @@ public class Player_R : MonoBehaviour
     void Start()
     {
         All_Player.enabled = true;
+        if (anim == null)
+        {
+            anim = anim2;
+        }
         anim.enabled = true;
         anim2.enabled = true;
     }

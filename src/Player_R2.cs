@@ -73,6 +73,10 @@ public class Player_R2 : MonoBehaviour
     {
         All_Player.enabled = true;
 
+        if (anim == null)
+        {
+            anim = anim2;
+        }
         anim.enabled = true;
         anim2.enabled = true;
     }

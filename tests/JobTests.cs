@@ -194,7 +194,12 @@ public class JobTests : Game
     [Fact]
     public void KeyboardMovesJumpsShootsAndCharges()
     {
+        // Players set up without their first animator start the second one instead.
+        Animator[] fallbacks = { Get<Player_L>().anim2, Get<Player_L2>().anim2, Get<Player_R>().anim2, Get<Player_R2>().anim2 };
+        Get<Player_L>().anim = null; Get<Player_L2>().anim = null; Get<Player_R>().anim = null; Get<Player_R2>().anim = null;
+        foreach (Animator fallback in fallbacks) fallback.enabled = false;
         KickOff(mode: 2);
+        Assert.All(fallbacks, fallback => Assert.True(fallback.enabled));
         var moves = new[] { ("d", "Player_L", 1), ("g", "Player_L2", -1), ("LeftArrow", "Player_R", -1), ("Keypad6", "Player_R2", 1) };
         foreach ((string key, string player, int direction) in moves)
         {
