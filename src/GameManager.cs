@@ -201,11 +201,12 @@ public class GameManager : MonoBehaviour
         float F = FindObjectOfType<XLV_Soccer>().transform.position.y;
     }
     /// <summary>
-    /// Mirrors OK in reverse; at 500, X keeps its last value, and leaving 400 also turns Settings
-    /// off.
+    /// Mirrors OK in reverse; at 500, X keeps its last value. At 400 Back first turns Settings
+    /// off, and from the menu without it steps back to 500.
     /// </summary>
     public void Back()
     {
+        if (FindObjectOfType<MIKUM>().MIKUM_P_Y == 400 && !FindObjectOfType<MIKUM>().Settings) X = 500;
         if (FindObjectOfType<MIKUM>().MIKUM_P_Y == 400) FindObjectOfType<MIKUM>().Settings = false;
 
         if (FindObjectOfType<MIKUM>().MIKUM_P_Y == 250) X = 400;

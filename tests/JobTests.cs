@@ -34,6 +34,9 @@ public class JobTests : Game
         Run("click GameManager.Back", "step 1");
         Assert.Equal(0f, Get<Camera>().transform.position.x);
         Assert.True(mikum.PlayButton.active);
+        Assert.Equal(400f, mikum.MIKUM_P_Y);
+        Run("click GameManager.Back", "step 1");
+        Assert.Equal(500f, mikum.MIKUM_P_Y);
     }
 
     [Fact]
