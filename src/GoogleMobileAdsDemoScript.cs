@@ -17,6 +17,11 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         AppStateEventNotifier.AppStateChanged += OnAppStateChanged;
     }
 
+    private void OnDestroy()
+    {
+        AppStateEventNotifier.AppStateChanged -= OnAppStateChanged;
+    }
+
     
     private void OnAppStateChanged(AppState state)
     {
