@@ -207,17 +207,17 @@ public class Player_R2 : MonoBehaviour
 
         //---------------------------------------//
 
-        Speed = (P_Agility / (float)1.4) * BITZUIM;
+        Speed = (P_Agility / 1.4f) * BITZUIM;
         // With P_agility 70, P_Shot 60 and BITZUIM 1, Speed is 50, Shot_X is 300 and Shot_Y is
         // 210.
         Shot_X = P_Shot * 5 * BITZUIM;
-        Shot_Y = P_Shot * (float)3.5 * BITZUIM;
+        Shot_Y = P_Shot * 3.5f * BITZUIM;
         // Boost is recomputed only at the end of this method, so this mass uses the previous
         // step's Boost.
-        rb.mass = P_Mass * (float)0.8 * Boost;
+        rb.mass = P_Mass * 0.8f * Boost;
         // The jump factor runs from 0.75 at BITZUIM 0.5 to 1 at BITZUIM 1. P_Jump 60 gives 350 at
         // full stamina.
-        jump = (P_Jump * 5 + 50) * ((BITZUIM / 2) + (float)0.5);
+        jump = (P_Jump * 5 + 50) * ((BITZUIM / 2) + 0.5f);
 
         // The weights sum to 100 when the seven stats are 100 and P_BallControl is 5, which is
         // divided by 5 rather than 100.
@@ -228,12 +228,12 @@ public class Player_R2 : MonoBehaviour
         if (SuperShots)
         {
             Shot_X = P_Shot * 15 * BITZUIM;
-            Shot_Y = P_Shot * (float)3.25 * BITZUIM;
+            Shot_Y = P_Shot * 3.25f * BITZUIM;
         }
 
         if (PlayStyle == "Mega Strong")
         {
-            rb.mass = P_Mass * (float)1.2 * Boost;
+            rb.mass = P_Mass * 1.2f * Boost;
         }
 
         //---------------------------------------//
@@ -294,7 +294,7 @@ public class Player_R2 : MonoBehaviour
 
         // MAD drops 0.25 per physics step and is then clamped to 0..100. The 30 added per key
         // release is gone after 120 steps.
-        MAD -= (float)0.25;
+        MAD -= 0.25f;
 
         if (MAD < 0)
         {
@@ -310,7 +310,7 @@ public class Player_R2 : MonoBehaviour
         // the robot may step left.
         if (Mathf.Round(Time.time) % 5 == 0)
         {
-            random = Random.Range((float)3.9, (float)4.5);
+            random = Random.Range(3.9f, 4.5f);
         }
         // Both branches run the same robot rules, with three differences when Sofer is 4. The
         // first step-left rule fires one step in four, since integer Random.Range excludes 4. The
@@ -328,7 +328,7 @@ public class Player_R2 : MonoBehaviour
                     Jump1 = true;
                 }
 
-                if ((FindObjectOfType<Ball>().transform.position.y < random) && transform.position.x + rb.velocity.x / 3 > (FindObjectOfType<Ball>().transform.position.x + (float).5 + FindObjectOfType<Ball>().rb.velocity.x / 2) && Random.Range(0, 4) == 1)
+                if ((FindObjectOfType<Ball>().transform.position.y < random) && transform.position.x + rb.velocity.x / 3 > (FindObjectOfType<Ball>().transform.position.x + 0.5f + FindObjectOfType<Ball>().rb.velocity.x / 2) && Random.Range(0, 4) == 1)
                 {
                     MoveL1 = true;
                 }
@@ -356,7 +356,7 @@ public class Player_R2 : MonoBehaviour
 
                 // Later rules overwrite earlier ones, so the checks against SHAAR_R win over
                 // chasing the ball.
-                if (transform.position.x < FindObjectOfType<Ball>().transform.position.x + (float).5)
+                if (transform.position.x < FindObjectOfType<Ball>().transform.position.x + 0.5f)
                 {
                     MoveR1 = true;
                     MoveL1 = false;
@@ -425,7 +425,7 @@ public class Player_R2 : MonoBehaviour
                     Jump1 = true;
                 }
 
-                if ((FindObjectOfType<Ball>().transform.position.y < random) && transform.position.x + rb.velocity.x / 3 > (FindObjectOfType<Ball>().transform.position.x + (float).5 + FindObjectOfType<Ball>().rb.velocity.x / 2))
+                if ((FindObjectOfType<Ball>().transform.position.y < random) && transform.position.x + rb.velocity.x / 3 > (FindObjectOfType<Ball>().transform.position.x + 0.5f + FindObjectOfType<Ball>().rb.velocity.x / 2))
                 {
                     MoveL1 = true;
                 }
@@ -446,7 +446,7 @@ public class Player_R2 : MonoBehaviour
 
                 }
 
-                if (transform.position.x < FindObjectOfType<Ball>().transform.position.x + (float).5)
+                if (transform.position.x < FindObjectOfType<Ball>().transform.position.x + 0.5f)
                 {
                     MoveR1 = true;
                     MoveL1 = false;
@@ -535,39 +535,39 @@ public class Player_R2 : MonoBehaviour
             // always 1; for 2 it is 0.9 and 1.2. Any other P_mentality keeps the last Boost.
             if (transform.position.x > 0)
             {
-                Boost = (float)1.05;
+                Boost = 1.05f;
             }
             else
             {
-                Boost = (float)0.9;
+                Boost = 0.9f;
             }
         }
         if (P_mentality == 1)
         {
             if (transform.position.x < 0)
             {
-                Boost = (float)1;
+                Boost = 1f;
             }
             else
             {
-                Boost = (float)1;
+                Boost = 1f;
             }
         }
         if (P_mentality == 2)
         {
             if (transform.position.x > 0)
             {
-                Boost = (float)0.9;
+                Boost = 0.9f;
             }
             else
             {
-                Boost = (float)1.2;
+                Boost = 1.2f;
             }
         }
         // Checked last so the centre line always gives 1, whatever P_mentality is.
         if (transform.position.x == 0)
         {
-            Boost = (float)1;
+            Boost = 1f;
         }
 
     }
@@ -595,8 +595,8 @@ public class Player_R2 : MonoBehaviour
         {
             if (PlayStyle == "Power Shot")
             {
-                FindObjectOfType<Ball>().rb.velocity += Vector2.up * Shot_Y * Time.deltaTime * (float)1.1;
-                FindObjectOfType<Ball>().rb.velocity += Vector2.left * Shot_X * Time.deltaTime * (float)1.3;
+                FindObjectOfType<Ball>().rb.velocity += Vector2.up * Shot_Y * Time.deltaTime * 1.1f;
+                FindObjectOfType<Ball>().rb.velocity += Vector2.left * Shot_X * Time.deltaTime * 1.3f;
             }
             else
             {
@@ -620,7 +620,7 @@ public class Player_R2 : MonoBehaviour
         {
             // Boost 1.2 gives a 1.05 multiplier and 0.9 gives 0.975. Each jump costs 3·BITZUIM²
             // stamina: 3 at 1, 6.75 at 1.5.
-            rb.velocity += Vector2.up * jump * Time.deltaTime * (Boost / 4 + (float).75);
+            rb.velocity += Vector2.up * jump * Time.deltaTime * (Boost / 4 + 0.75f);
             StaminaNow -= 3 * BITZUIM * BITZUIM;
 
             jump1 = true;
@@ -641,10 +641,10 @@ public class Player_R2 : MonoBehaviour
         // the ground and 11.1 × deltaTime in the air.
         if (isOnGround == false)
         {
-            Speed = (Speed / (float)1.5) / 2;
+            Speed = (Speed / 1.5f) / 2;
         }
 
-        rb.velocity += Vector2.right * (Speed / (float)1.5) * Time.deltaTime * Boost;
+        rb.velocity += Vector2.right * (Speed / 1.5f) * Time.deltaTime * Boost;
         // Each move step costs 0.1·BITZUIM² stamina.
         StaminaNow -= 0.1f * BITZUIM * BITZUIM;
     }
@@ -654,9 +654,9 @@ public class Player_R2 : MonoBehaviour
 
         if (isOnGround == false)
         {
-            Speed = (Speed / (float)1.5) / 2;
+            Speed = (Speed / 1.5f) / 2;
         }
-        rb.velocity += Vector2.left * (Speed / (float)1.5) * Time.deltaTime * Boost;
+        rb.velocity += Vector2.left * (Speed / 1.5f) * Time.deltaTime * Boost;
         StaminaNow -= 0.1f * BITZUIM * BITZUIM;
     }
 
@@ -697,7 +697,7 @@ public class Player_R2 : MonoBehaviour
         {
             if (rb.velocity.x < -(P_Speed * Boost) / 7 || rb.velocity.x > ((P_Speed + P_Defend) / 2 * Boost) / 7)
             {
-                rb.velocity = new Vector2(rb.velocity.x  / (float)1.2, rb.velocity.y);
+                rb.velocity = new Vector2(rb.velocity.x  / 1.2f, rb.velocity.y);
             }
         }
         else

@@ -41,19 +41,19 @@ public class SOUND : MonoBehaviour
         audioSource2.volume = Vol;
 
         // E1 of 0 mutes the loop. At E1 1 and Vol 0.2 it plays at 0.14.
-        audioSource3LOOP.volume = Vol * (float)0.7 * E1;
+        audioSource3LOOP.volume = Vol * 0.7f * E1;
     }
     public void Update()
     {
         if (Input.GetKeyDown("="))
         {
-            Vol += (float)0.1;
+            Vol += 0.1f;
         }
         if (Input.GetKeyDown("-"))
 
         {
 
-            Vol -= (float)0.1;
+            Vol -= 0.1f;
         }
     }
     public void PlaySound()

@@ -69,9 +69,9 @@ public class TAFRIT : MonoBehaviour
             // scales B1 by 4.
             SHAAR_L.transform.position = SM_SHAAR_L + new Vector3(-18, 0, 0);
             SHAAR_R.transform.position = SM_SHAAR_R + new Vector3(18, 0, 0);
-            LUHAH.transform.localScale = SM_LUHAH_Size * (float)2.15;
+            LUHAH.transform.localScale = SM_LUHAH_Size * 2.15f;
             B1.transform.localScale = SM_B1 * 4;
-            Limit.transform.localScale = SM_Limit * (float)2.15;
+            Limit.transform.localScale = SM_Limit * 2.15f;
 
             Earth.active = true;
             MARS.active = false;
@@ -106,9 +106,9 @@ public class TAFRIT : MonoBehaviour
 
             SHAAR_L.transform.position = SM_SHAAR_L + new Vector3(-18, 0, 0);
             SHAAR_R.transform.position = SM_SHAAR_R + new Vector3(18, 0, 0);
-            LUHAH.transform.localScale = SM_LUHAH_Size * (float)2.15;
+            LUHAH.transform.localScale = SM_LUHAH_Size * 2.15f;
             B1.transform.localScale = SM_B1 * 4;
-            Limit.transform.localScale = SM_Limit * (float)2.15;
+            Limit.transform.localScale = SM_Limit * 2.15f;
 
             FindObjectOfType<Player_L>().rb.velocity += Vector2.up * 9 * Time.deltaTime;
             FindObjectOfType<Player_L2>().rb.velocity += Vector2.up * 9 * Time.deltaTime;
